@@ -123,7 +123,7 @@ namespace dalriDex
                 }
                 if (comboBox1.SelectedIndex == 5)
                 {
-                    var From1 = new tools();
+                    var From1 = new general();
                     From1.ShowDialog();
                 }
                 // Index 6 is the exit entry.

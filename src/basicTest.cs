@@ -56,6 +56,7 @@ namespace dalriDex
             // whose order must match basicTest.txt.
             if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Left)
             {
+                Close();
                 Dispose();
             }
             if (e.KeyCode == Keys.Return || e.KeyCode == Keys.Right)
@@ -85,6 +86,7 @@ namespace dalriDex
                 if (comboBox1.SelectedIndex == 4)
                 {
 
+                    Close();
                     Dispose();
                 }
             }

@@ -29,7 +29,11 @@ namespace dalriDex
         private void general_KeyDown(object sender, KeyEventArgs e)
         {
             // Escape closes without saving, so changes are discarded.
-            if (e.KeyCode == Keys.Escape) Dispose();
+            if (e.KeyCode == Keys.Escape)
+            {
+                Close();
+                Dispose();
+            }
             if (e.KeyCode == Keys.Enter)
             {
                 // Enter moves focus forward, Shift+Enter moves it back, and Ctrl+Enter is left
@@ -99,17 +103,21 @@ namespace dalriDex
             int number = comboBox1.SelectedIndex + 1;
             config.AppSettings.Settings["test no"].Value = number.ToString();
             config.Save();
+            ConfigurationManager.RefreshSection("appSettings");
+            Form1.testNo = number.ToString();
             if (nvdaclient.IsRunning())
             {
                 nvdaclient.SpeakText("تم حفظ البيانات بنجاح");
                 // Blocks the UI thread for 1.3 seconds before the dialog is disposed.
                 Thread.Sleep(1300);
             }
+            Close();
             Dispose();
         }
 
         private void CancelButton_Click(object sender, EventArgs e)
         {
+            Close();
             Dispose();
         }
 

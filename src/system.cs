@@ -219,6 +219,7 @@ namespace dalriDex
             // the base afterwards.
             if (ModifierKeys == Keys.None && (keyData == Keys.Escape || keyData == Keys.Back))
             {
+                Close();
                 Dispose();
             }
             return base.ProcessDialogKey(keyData);

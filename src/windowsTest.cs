@@ -50,6 +50,7 @@ StreamReader reader; windows win; system sy;
 
 		if ((e.KeyCode == Keys.Escape) || (e.KeyCode == Keys.Left))
 		{
+			this.Close();
 			this.Dispose();
 		}
 
@@ -104,6 +105,7 @@ StreamReader reader; windows win; system sy;
 		sy = new system(); sy.ShowDialog(); }
 		// The last menu entry closes this menu, like Escape.
 		if (comboBox1.SelectedIndex == 7) {
+		this.Close();
 		this.Dispose(); }
 
 		}
