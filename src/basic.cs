@@ -36,10 +36,10 @@ namespace dalriDex
 		private Random random = new Random();
 
 		/// <summary>
-		/// The comprehensive test: basicTest sets the heading, and the mode "zenbu" asks every key of
-		/// rows 1 to 4; any other honbun is asked word by word.
+		/// The comprehensive test, which basicTest opens in the mode "zenbu" with its heading set: asks
+		/// every key of rows 1 to 4.
 		/// </summary>
-		public basic() : this(basicTest.title, basicTest.honbun == "zenbu" ? string.Join(" ", rows).Split(' ') : basicTest.honbun.Split(' '))
+		public basic() : this(basicTest.title, string.Join(" ", rows).Split(' '))
 		{
 		}
 

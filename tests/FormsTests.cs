@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -176,7 +177,7 @@ public class FormsTests
 	{
 		basicTest menu = new basicTest();
 		string heading = null;
-		var rows = new System.Collections.Generic.HashSet<string>();
+		var rows = new HashSet<string>();
 		Open(Menu(menu, 3), test =>
 		{
 			heading = test.Controls["label1"].Text;
@@ -218,7 +219,7 @@ public class FormsTests
 	public void NumberTestAsksDigits()
 	{
 		Form1 main = new Form1();
-		var asked = new System.Collections.Generic.HashSet<string>();
+		var asked = new HashSet<string>();
 		Open(Menu(main, 3), test =>
 		{
 			Key(test, Keys.Return);
