@@ -78,6 +78,8 @@ namespace dalriDex
                 // PlaySync blocks the UI thread until the sound ends, so the menu shows only after
                 // the start sound finishes.
                 simpleSound.PlaySync();
+                simpleSound.Dispose();
+                st.Close();
             }
             
         }

@@ -63,46 +63,46 @@ StreamReader reader; windows win; system sy;
 		reader = new System.IO.StreamReader(myAssembly.GetManifestResourceStream("dalriDex.win-one.txt"), System.Text.Encoding.GetEncoding("utf-8"));
 		honbun = reader.ReadToEnd();
 		reader.Close();
-		win = new windows(); win.ShowDialog(); }
+		win = new windows(); win.ShowDialog(); win.Dispose(); }
 
 		if (comboBox1.SelectedIndex == 1) {
 		title = "تعرف على إختصارات مفتاح التحكم ";
 		reader = new System.IO.StreamReader(myAssembly.GetManifestResourceStream("dalriDex.win-con.txt"), System.Text.Encoding.GetEncoding("utf-8"));
 		honbun = reader.ReadToEnd();
 		reader.Close();
-		win = new windows(); win.ShowDialog(); }
+		win = new windows(); win.ShowDialog(); win.Dispose(); }
 
 		if (comboBox1.SelectedIndex == 2) {
 		title = "تعرف على إختصارات مفتاح القائمة ";
 		reader = new System.IO.StreamReader(myAssembly.GetManifestResourceStream("dalriDex.win-alt.txt"), System.Text.Encoding.GetEncoding("utf-8"));
 		honbun = reader.ReadToEnd();
 		reader.Close();
-		win = new windows(); win.ShowDialog(); }	
+		win = new windows(); win.ShowDialog(); win.Dispose(); }	
 
 		if (comboBox1.SelectedIndex == 3) {
 		title = "تعرف على إختصارات مفتاح العالي ";
 		reader = new System.IO.StreamReader(myAssembly.GetManifestResourceStream("dalriDex.win-shift.txt"), System.Text.Encoding.GetEncoding("utf-8"));
 		honbun = reader.ReadToEnd();
 		reader.Close();
-		win = new windows(); win.ShowDialog(); }
+		win = new windows(); win.ShowDialog(); win.Dispose(); }
 
 		if (comboBox1.SelectedIndex == 4) {
 		title = "تعرف على إختصارات مفتاح القوائم ";
 		reader = new System.IO.StreamReader(myAssembly.GetManifestResourceStream("dalriDex.win-win.txt"), System.Text.Encoding.GetEncoding("utf-8"));
 		honbun = reader.ReadToEnd();
 		reader.Close();
-		win = new windows(); win.ShowDialog(); }
+		win = new windows(); win.ShowDialog(); win.Dispose(); }
 
 		if (comboBox1.SelectedIndex == 5) {
 		title = "تعرف على إختصارات مشغل الموسيقى ";
 		reader = new System.IO.StreamReader(myAssembly.GetManifestResourceStream("dalriDex.win-media.txt"), System.Text.Encoding.GetEncoding("utf-8"));
 		honbun = reader.ReadToEnd();
 		reader.Close();
-		win = new windows(); win.ShowDialog(); }	
+		win = new windows(); win.ShowDialog(); win.Dispose(); }	
 
 		// The system lesson sets neither title nor honbun, so the windows form is not used here.
 		if (comboBox1.SelectedIndex == 6) {
-		sy = new system(); sy.ShowDialog(); }
+		sy = new system(); sy.ShowDialog(); sy.Dispose(); }
 		// The last menu entry closes this menu, like Escape.
 		if (comboBox1.SelectedIndex == 7) {
 		this.Close();
