@@ -56,7 +56,7 @@ namespace dalriDex
 		/// <summary>
 		/// A key's row and place in it, said as "الصف 3 المفتاح 1" for ش; empty for a key in no row.
 		/// </summary>
-		public static string possion(string key)
+		public static string position(string key)
 		{
 			for (int i = 0; i < rows.Length; i++)
 			{
@@ -91,7 +91,7 @@ namespace dalriDex
 		{
 			if (ConfigurationManager.AppSettings["read possion"] == "true")
 			{
-				say((item + " " + possion(item)).Trim());
+				say((item + " " + position(item)).Trim());
 			}
 			else
 			{

@@ -52,7 +52,7 @@ namespace dalriDex
 			e.Handled = true;
 			if (!char.IsControl(e.KeyChar))
 			{
-				say((e.KeyChar + " " + basic.possion(e.KeyChar.ToString())).Trim());
+				say((e.KeyChar + " " + basic.position(e.KeyChar.ToString())).Trim());
 			}
 		}
 

@@ -185,7 +185,7 @@ public class FormsTests
 			for (int i = 0; i < 300; i++)
 			{
 				string asked = Shown(test).Split(' ')[0];
-				rows.Add(basic.possion(asked).Split(' ')[1]);
+				rows.Add(basic.position(asked).Split(' ')[1]);
 				Type(test, asked);
 			}
 		});
@@ -254,11 +254,11 @@ public class FormsTests
 	[Fact]
 	public void PositionOfAKeyIsItsRowAndPlace()
 	{
-		Assert.Equal("الصف 1 المفتاح 13", basic.possion("="));
-		Assert.Equal("الصف 2 المفتاح 1", basic.possion("ض"));
-		Assert.Equal("الصف 3 المفتاح 11", basic.possion("ط"));
-		Assert.Equal("الصف 4 المفتاح 5", basic.possion("لا"));
-		Assert.Equal("", basic.possion("x"));
+		Assert.Equal("الصف 1 المفتاح 13", basic.position("="));
+		Assert.Equal("الصف 2 المفتاح 1", basic.position("ض"));
+		Assert.Equal("الصف 3 المفتاح 11", basic.position("ط"));
+		Assert.Equal("الصف 4 المفتاح 5", basic.position("لا"));
+		Assert.Equal("", basic.position("x"));
 	}
 
 	[Fact]
@@ -278,6 +278,6 @@ public class FormsTests
 		on = Shown(test);
 		test.Dispose();
 		Assert.Contains(off, basic.rows[2].Split(' '));
-		Assert.Equal(on.Split(' ')[0] + " " + basic.possion(on.Split(' ')[0]), on);
+		Assert.Equal(on.Split(' ')[0] + " " + basic.position(on.Split(' ')[0]), on);
 	}
 }
