@@ -35,7 +35,7 @@ namespace dalriDex
         /// Path of a marker file in the user's Documents folder; the closing handler deletes it if
         /// present, so it only lasts while this form is open.
         /// </summary>
-        private string folderpath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\mukouver.txt";
+        private string filepath = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\mukouver.txt";
 
         public static string version = "110";
        
@@ -100,33 +100,33 @@ namespace dalriDex
             {
                 if (comboBox1.SelectedIndex == 0)
                 {
-                    var From1 = new guideTest();
-                    From1.ShowDialog();
+                    var form = new guideTest();
+                    form.ShowDialog();
                 }
                 if (comboBox1.SelectedIndex == 1)
                 {
-                    var From1 = new basicTest();
-                    From1.ShowDialog();
+                    var form = new basicTest();
+                    form.ShowDialog();
                 }
                 if (comboBox1.SelectedIndex == 2)
                 {
-                    var From1 = new wordTest();
-                    From1.ShowDialog();
+                    var form = new wordTest();
+                    form.ShowDialog();
                 }
                 if (comboBox1.SelectedIndex == 3)
                 {
-                    var From1 = new numberTest();
-                    From1.ShowDialog();
+                    var form = new numberTest();
+                    form.ShowDialog();
                 }
                 if (comboBox1.SelectedIndex == 4)
                 {
-                    var From1 = new windowsTest();
-                    From1.ShowDialog();
+                    var form = new windowsTest();
+                    form.ShowDialog();
                 }
                 if (comboBox1.SelectedIndex == 5)
                 {
-                    var From1 = new general();
-                    From1.ShowDialog();
+                    var form = new general();
+                    form.ShowDialog();
                 }
                 // Index 6 is the exit entry.
                 if (comboBox1.SelectedIndex == 6)
@@ -157,9 +157,9 @@ namespace dalriDex
 
         private void Form1_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
-            if (File.Exists(folderpath))
+            if (File.Exists(filepath))
             {
-                File.Delete(folderpath);
+                File.Delete(filepath);
             }
            // Sleeping gives the screen reader time to speak before the process exits.
            if (nvdaclient.IsRunning())

@@ -63,25 +63,25 @@ namespace dalriDex
             {
                 if (comboBox1.SelectedIndex == 0)
                 {
-                    var From1 = new basic3Test();
-                    From1.ShowDialog();
+                    var form = new basic3Test();
+                    form.ShowDialog();
                 }
                 if (comboBox1.SelectedIndex == 1)
                 {
-                    var From1 = new basic4Test();
-                    From1.ShowDialog();
+                    var form = new basic4Test();
+                    form.ShowDialog();
                 }
                 if (comboBox1.SelectedIndex == 2)
                 {
-                    var From1 = new basic2Test();
-                    From1.ShowDialog();
+                    var form = new basic2Test();
+                    form.ShowDialog();
                 }
                 if (comboBox1.SelectedIndex == 3)
                 {
                     honbun = "zenbu";
                     title = "الإختبار الشامل لكل الحروف والأرقام والعلامات  \t ";
-                    var From1 = new basic();
-                    From1.ShowDialog();
+                    var form = new basic();
+                    form.ShowDialog();
                 }
                 if (comboBox1.SelectedIndex == 4)
                 {
