@@ -32,7 +32,7 @@ namespace dalriDex
 			InitializeComponent();
 			
 		}
-        private string html ;
+        private string info;
  
 
         private void system_Load(object sender, System.EventArgs e)
@@ -65,11 +65,11 @@ namespace dalriDex
                         break;
 
                     case DriveType.Fixed:
-                        diskType = "قرض مثبت".ToString();
+                        diskType = "قرض مثبت";
                         break;
 
                     case DriveType.CDRom:
-                        diskType = "cd dvd drive".ToString();
+                        diskType = "cd dvd drive";
                         break;
 
                     case DriveType.Network:
@@ -77,7 +77,7 @@ namespace dalriDex
                         break;
 
                     case DriveType.Ram:
-                        diskType = "ram disk".ToString();
+                        diskType = "ram disk";
                         break;
 
                     default:
@@ -92,12 +92,11 @@ namespace dalriDex
                     disk = disk + "(نوع النضام )\n" + d.DriveFormat + "\n";
                     disk = disk + "(مسار القرص )\n" + d.RootDirectory.FullName + "\n";
                     disk = disk + "(نوع القرص )\n" + diskType + "\n";
-                    double len = (double)d.TotalSize;
+                    double len = d.TotalSize;
                     // Bytes to binary gigabytes, floored: 500107862016 bytes gives 465.76, shown
                     // as "465 gb".
                     double gb = (len / 1024 / 1024 / 1024);
-                    double def = System.Math.Floor(gb);
-                    disk = disk + "(حجم القرص )\n" + def.ToString() + " gb\n";
+                    disk = disk + "(حجم القرص )\n" + System.Math.Floor(gb).ToString() + " gb\n";
                 }
                 else
                 {
@@ -189,7 +188,7 @@ namespace dalriDex
                 // resources.
                 mc.Dispose();//これ必要
 
-            html =
+            info =
             "\n(الإصدار الحالي)\n" + os + "\n" + Environment.OSVersion.VersionString + "\n" + bit
                 +"\n(اسم الجهاز)\n" + Environment.MachineName
                 +"\n(اسم المستخدم)\n" + Environment.UserName
@@ -200,7 +199,7 @@ namespace dalriDex
             +"\n(بيانات الشبكة والاتصال )\n" + ipconfig+"\n";
             // The whole text goes into the box and is then spoken in one piece by the screen
             // reader.
-            maintext.Text = html;
+            maintext.Text = info;
             reading();
         }
 
@@ -208,7 +207,7 @@ namespace dalriDex
         {
             if (nvdaclient.IsRunning())
             {
-                nvdaclient.SpeakText(html);
+                nvdaclient.SpeakText(info);
 
             }
           
