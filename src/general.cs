@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Configuration;
 using System.Media;
 using System.Threading;
-using dalriDex;
 
 namespace dalriDex
 {
