@@ -69,8 +69,7 @@ namespace dalriDex
             {
                 //埋め込みリソースからwavファイルのストリームを取得
 
-                Assembly myAssembly = Assembly.GetExecutingAssembly();
-                System.IO.Stream st = myAssembly.GetManifestResourceStream("dalriDex.start.wav");
+                System.IO.Stream st = assm.GetManifestResourceStream("dalriDex.start.wav");
 
                 SoundPlayer simpleSound = new SoundPlayer(st);
 
